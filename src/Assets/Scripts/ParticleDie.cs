@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class ParticleDie : MonoBehaviour 
+{
+	public float die = 1f;
+	
+	void Start () 
+	{
+		Destroy(gameObject, die);
+	}
+}
