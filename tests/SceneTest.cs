@@ -24,6 +24,28 @@ public abstract class SceneTest
 		return prefab;
 	}
 
+	// The player as a level holds it: Player_Sphere with its body, collider, renderer, path and prefabs,
+	// and the Main Camera following it. The path's nodes are triggers tagged Node1 (start) and Node2 (end).
+	protected static PlayerMovement Player(float x = 0, float y = 0, params Vector2[] path)
+	{
+		var camera = Obj("Main Camera", "MainCamera", x, y);
+		camera.AddComponent<Camera>();
+		var follow = camera.AddComponent<FollowPlayer>();
+		var sphere = Obj("Player_Sphere", "Player", x, y);
+		sphere.AddComponent<Rigidbody2D>();
+		sphere.AddComponent<Collider2D>();
+		sphere.AddComponent<Renderer>();
+		follow.target = sphere.transform;
+		var player = sphere.AddComponent<PlayerMovement>();
+		if (path.Length == 0) path = new[] { new Vector2(50, 50), new Vector2(60, 50) };
+		player.Nodes = path.Select((p, i) => Obj("Node" + i, i == 0 ? "Node1" : i == path.Length - 2 ? "Node2" : "Untagged", p.x, p.y)).ToArray();
+		foreach (var node in player.Nodes) node.AddComponent<Collider2D>();
+		(player.DeathScreen, player.PlayerDeathSFX, player.SpawnParticle, player.SpawnSFX) =
+			(Prefab("DeathScreen"), Prefab("PlayerDeathSFX"), Prefab("SpawnParticle"), Prefab("SpawnSFX"));
+		(player.PathProx, player.PathAttach, player.PathDetach) = (Prefab("PathProx"), Prefab("PathAttach"), Prefab("PathDetach"));
+		return player;
+	}
+
 	protected static GameObject[] Live(string name) => GameObject.all.Where(g => g.live && g.name == name).ToArray();
 
 	protected static int Count(string name) => Live(name).Length;

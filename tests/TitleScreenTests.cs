@@ -79,3 +79,49 @@ public class TitleScreenTests : SceneTest
 		Assert.Equal(0, PlayerPrefs.GetInt("PlayerDeaths"));
 	}
 }
+
+public class SavedLevelTests : SceneTest
+{
+	[Fact]
+	public void LoadGameReturnsToTheLevelThePlayerWasIn()
+	{
+		var title = TitleScreen.Build();
+		Scene.Frame();
+		Assert.False(title.LoadGame.renderer.enabled);
+		Assert.False(title.LoadGame.GetComponent<Collider>().enabled);
+		title.LoadGame.SendMessage("OnMouseDown");
+		Assert.Equal("", Application.loadedLevelName);
+
+		Application.LoadLevel("Level1-05");
+		Scene.Frame();
+		Player();
+		Scene.Frame();
+		Application.LoadLevel("TitleScreen");
+		Scene.Frame();
+		title = TitleScreen.Build();
+		Scene.Frame();
+		Assert.True(title.LoadGame.renderer.enabled);
+		Assert.True(title.LoadGame.GetComponent<Collider>().enabled);
+		title.LoadGame.SendMessage("OnMouseDown");
+		Assert.Equal(1, Count("Zone2(Clone)"));
+		Assert.Equal("Level1-05", Application.loadedLevelName);
+	}
+
+	[Fact]
+	public void ShotsInZoneFourLightTheirChildAndFaceTheirVelocity()
+	{
+		Application.LoadLevel("Level3-04");
+		Scene.Frame();
+		Player();
+		Scene.Frame();
+		var shot = Obj("Shot");
+		shot.AddComponent<Rigidbody2D>().velocity = new Vector2(0, 2);
+		var child = Obj("Glow");
+		child.transform.parent = shot.transform;
+		child.AddComponent<Light>().color = new Color(0, 0, 1, 1);
+		shot.AddComponent<ColliderBypassFix>().child = child;
+		Scene.Frame();
+		Assert.Equal(Color.white, child.light.color);
+		Near(Vector3.up, shot.transform.rotation * Vector3.right);
+	}
+}

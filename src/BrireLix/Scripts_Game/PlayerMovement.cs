@@ -63,6 +63,7 @@ public class PlayerMovement : MonoBehaviour {
         }
         Camera = GameObject.Find("Main Camera");//find and reference the Main Camera
         followPlayer = Camera.GetComponent<FollowPlayer>();//References the camera follow script
+        PlayerPrefs.SetString("CurrentLevel", Application.loadedLevelName);//saves the level being played so Load Game on the title screen can return to it
     }
 	
 	// Update is called once per frame
