@@ -25,7 +25,7 @@ public abstract class SceneTest
 	}
 
 	// The player as a level holds it: Player_Sphere with its body, collider, renderer, path and prefabs,
-	// and the Main Camera following it. The path's nodes are triggers tagged Node1 (start) and Node2 (end).
+	// and the Main Camera following it. The path's nodes are triggers tagged Node1, the end one Node2.
 	protected static PlayerMovement Player(float x = 0, float y = 0, params Vector2[] path)
 	{
 		var camera = Obj("Main Camera", "MainCamera", x, y);
@@ -38,7 +38,7 @@ public abstract class SceneTest
 		follow.target = sphere.transform;
 		var player = sphere.AddComponent<PlayerMovement>();
 		if (path.Length == 0) path = new[] { new Vector2(50, 50), new Vector2(60, 50) };
-		player.Nodes = path.Select((p, i) => Obj("Node" + i, i == 0 ? "Node1" : i == path.Length - 2 ? "Node2" : "Untagged", p.x, p.y)).ToArray();
+		player.Nodes = path.Select((p, i) => Obj("Node" + i, i == path.Length - 2 ? "Node2" : "Node1", p.x, p.y)).ToArray();
 		foreach (var node in player.Nodes) node.AddComponent<Collider2D>();
 		(player.DeathScreen, player.PlayerDeathSFX, player.SpawnParticle, player.SpawnSFX) =
 			(Prefab("DeathScreen"), Prefab("PlayerDeathSFX"), Prefab("SpawnParticle"), Prefab("SpawnSFX"));
