@@ -46,6 +46,16 @@ public abstract class SceneTest
 		return player;
 	}
 
+	// The bullet prefab as the shooters fire it.
+	protected static GameObject Shot()
+	{
+		var shot = Prefab("Shot", typeof(Rigidbody2D), typeof(Collider2D), typeof(AudioSource), typeof(ProjectileTest1), typeof(ColliderBypassFix));
+		var p = shot.GetComponent<ProjectileTest1>();
+		(p.EnemyDeath, p.AoEDeath, p.PlayerDeath, p.PlayerDeathPart) = (Prefab("EnemyDeath"), Prefab("AoEDeath"), Prefab("PlayerDeath"), Prefab("PlayerDeathPart"));
+		(p.SFX, p.ShieldSFX) = (Prefab("SFX"), Prefab("ShieldSFX"));
+		return shot;
+	}
+
 	protected static GameObject[] Live(string name) => GameObject.all.Where(g => g.live && g.name == name).ToArray();
 
 	protected static int Count(string name) => Live(name).Length;
