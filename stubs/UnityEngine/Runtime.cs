@@ -101,8 +101,7 @@ namespace UnityEngine
 				b.started = true;
 				b.Call("Start");
 			}
-			var scripts = Behaviours();
-			Run(scripts, "FixedUpdate");
+			Run(Behaviours(), "FixedUpdate");
 			foreach (var body in GameObject.all.Where(g => g.live).SelectMany(g => g.components.OfType<Rigidbody2D>()).ToList())
 				body.Step(Time.deltaTime);
 			Run(Behaviours(), "Update");
