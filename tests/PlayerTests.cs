@@ -133,15 +133,18 @@ public class PlayerTests : SceneTest
 	[Fact]
 	public void AimTurnsToTheMouseOrToTheLeftStick()
 	{
-		Obj("Main Camera", "MainCamera").AddComponent<Camera>();
-		var aim = Obj("RotTest", x: 1, y: 1);
+		// The Main Camera follows the player as in a level, turned down toward it; the aim's down side points at the mouse, right of the player, then below it.
+		var player = Player();
+		Scene.Frames(300);
+		var aim = Obj("RotTest");
+		aim.transform.parent = player.transform;
 		aim.AddComponent<RotTest3>();
-		Input.mousePosition = new Vector3(460, 420, 0);
-		Scene.Frame();
-		Near(new Vector3(0, -1, 0), aim.transform.rotation * Vector3.up);
-		Input.mousePosition = new Vector3(520, 360, 0);
+		Input.mousePosition = new Vector3(460, 300, 0);
 		Scene.Frame();
 		Near(new Vector3(-1, 0, 0), aim.transform.rotation * Vector3.up);
+		Input.mousePosition = new Vector3(400, 240, 0);
+		Scene.Frame();
+		Near(Vector3.up, aim.transform.rotation * Vector3.up);
 
 		Input.SetJoystickNames("Pad");
 		Input.SetAxis("VerticalL", 1);

@@ -117,10 +117,10 @@ namespace UnityEngine
 		// The live camera tagged MainCamera.
 		public static Camera main => GameObject.FindWithTag("MainCamera")?.GetComponent<Camera>();
 
-		// A plain orthographic mapping: 60 pixels a unit, the camera at the centre of an 800 x 600 screen.
+		// A plain orthographic mapping in the camera's own frame: 60 pixels a unit, the camera at the centre of an 800 x 600 screen.
 		public Vector3 WorldToScreenPoint(Vector3 position)
 		{
-			Vector3 d = position - transform.position;
+			Vector3 d = Quaternion.Inverse(transform.rotation) * (position - transform.position);
 			return new Vector3(400 + d.x * 60, 300 + d.y * 60, d.z);
 		}
 	}
