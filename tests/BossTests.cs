@@ -155,12 +155,17 @@ public class BossTests : SceneTest
 		for (int i = 0; i < 4; i++) parts[i] = Obj("Part" + i).AddComponent<ParticleSystem>();
 		(boss.part1, boss.part2, boss.part3, boss.part4) = (parts[0].gameObject, parts[1].gameObject, parts[2].gameObject, parts[3].gameObject);
 		(boss.up, boss.left, boss.down, boss.right) = (Prefab("Up"), Prefab("Left"), Prefab("Down"), Prefab("Right"));
-		boss.up.transform.position = new Vector3(0, 5, 0);
+		boss.up.transform.position = new Vector3(0, 6, 0);
 		boss.proj = Prefab("Proj", typeof(Rigidbody2D), typeof(Collider2D));
 		(boss.SFX, boss.exit) = (Prefab("SFX"), Obj("Exit", x: 40));
 		Scene.Frames(300);
 		Assert.Equal(20, parts[0].emissionRate);
-		Near(new Vector3(0, 4 - 3 / 60f, 0), GameObject.Find("Proj(Clone)").transform.position);
+		// The shot comes from outside the arena's square of +-4.35 and is only hittable inside it.
+		var shot = GameObject.Find("Proj(Clone)");
+		Near(new Vector3(0, 5 - 3 / 60f, 0), shot.transform.position);
+		Assert.False(shot.collider2D.enabled);
+		Scene.Frames(14);
+		Assert.True(shot.collider2D.enabled);
 		string[] emitters = { "Up(Clone)", "Left(Clone)", "Down(Clone)", "Right(Clone)" };
 		for (int stage = 1; stage <= 4; stage++)
 		{

@@ -61,7 +61,7 @@ public class Boss03_NewScript : MonoBehaviour {
 				timer = 271;
 				Destroy(projectile);
 			}
-			if(projectile.transform.position.x < 4.35 || projectile.transform.position.x > -4.35 || projectile.transform.position.y < 4.35 || projectile.transform.position.y > -4.35)
+			if(projectile.transform.position.x < 4.35 && projectile.transform.position.x > -4.35 && projectile.transform.position.y < 4.35 && projectile.transform.position.y > -4.35)
 				projectile.collider2D.enabled = true;
 		}
 		
@@ -123,7 +123,7 @@ public class Boss03_NewScript : MonoBehaviour {
 					timer = 239;
 					Destroy(projectile);
 				}
-				if(projectile.transform.position.x < 4.35 || projectile.transform.position.x > -4.35 || projectile.transform.position.y < 4.35 || projectile.transform.position.y > -4.35)
+				if(projectile.transform.position.x < 4.35 && projectile.transform.position.x > -4.35 && projectile.transform.position.y < 4.35 && projectile.transform.position.y > -4.35)
 					projectile.collider2D.enabled = true;
 			}
 			
@@ -199,7 +199,7 @@ public class Boss03_NewScript : MonoBehaviour {
 					timer = 239;
 					Destroy(projectile);
 				}
-				if(projectile.transform.position.x < 4.35 || projectile.transform.position.x > -4.35 || projectile.transform.position.y < 4.35 || projectile.transform.position.y > -4.35)
+				if(projectile.transform.position.x < 4.35 && projectile.transform.position.x > -4.35 && projectile.transform.position.y < 4.35 && projectile.transform.position.y > -4.35)
 					projectile.collider2D.enabled = true;
 			}
 			
@@ -288,7 +288,7 @@ public class Boss03_NewScript : MonoBehaviour {
 					timer = 239;
 					Destroy(projectile);
 				}
-				if(projectile.transform.position.x < 4.35 || projectile.transform.position.x > -4.35 || projectile.transform.position.y < 4.35 || projectile.transform.position.y > -4.35)
+				if(projectile.transform.position.x < 4.35 && projectile.transform.position.x > -4.35 && projectile.transform.position.y < 4.35 && projectile.transform.position.y > -4.35)
 					projectile.collider2D.enabled = true;
 			}
 			
