@@ -81,12 +81,13 @@ public class BossTests : SceneTest
 		(boss.Laser, boss.RedOrthoPart, boss.ImpactPart) = (Prefab("Laser").transform, Prefab("RedOrtho").transform, Prefab("ImpactPart").transform);
 		boss.LaserCharging = Prefab("Charging", typeof(FollowPlayerTest)).transform;
 		boss.EnemySummon = Prefab("Summon", typeof(EnemyTrackPlayer)).transform;
-		bool idle = false, untracked = false;
-		for (int i = 0; i < 20000 && !(idle && Count("Shot(Clone)") > 0 && Count("Laser(Clone)") > 0 && Count("Summon(Clone)") > 0 && Count("ImpactPart(Clone)") > 0); i++)
+		bool idle = false, untracked = false, fired = false;
+		for (int i = 0; i < 20000 && !(idle && fired && Count("Laser(Clone)") > 0 && Count("Summon(Clone)") > 0 && Count("ImpactPart(Clone)") > 0); i++)
 		{
 			animator.Play(animator.GetBool("bodyslam") ? "BodySlamStuck" : "Idle");
 			Scene.Frame();
 			idle |= animator.GetBool("idlechange");
+			fired |= Count("Shot(Clone)") > 0;
 			untracked |= !track.enabled;
 		}
 		Assert.True(idle && untracked);
@@ -140,7 +141,7 @@ public class BossTests : SceneTest
 		Scene.Frames(178);
 		Assert.NotNull(shots[0].rigidbody2D);
 		Scene.Frame();
-		Assert.Null(shots[0].rigidbody2D);
+		Assert.True(shots[0] == null);
 		Scene.Frames(900 - 279 - 1);
 		Assert.Equal(0, Count("Unblockable(Clone)"));
 		Scene.Frame();

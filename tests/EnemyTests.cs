@@ -32,21 +32,21 @@ public class EnemyTests : SceneTest
 		Scene.Frames(189 - 22);
 		Assert.NotNull(shot.rigidbody2D);
 		Scene.Frame();
-		Assert.Null(shot.rigidbody2D);
-		Assert.Null(shot.collider2D);
-		Assert.Null(shot.GetComponent<ColliderBypassFix>());
-		Assert.NotNull(shot.GetComponent<ProjectileTest1>());
+		Assert.True(shot == null);
+		shooter.firingtimer = 100000;
+		Scene.Frames(180);
+		Assert.Equal(0, Count("Shot(Clone)"));
 
 		var far = Obj("Far", "Player", -20, 0).transform;
 		var idle = Shooter<ShooterTest>(0, far);
 		var aimless = Shooter<ShooterTestInaccurate>(0, player);
-		(idle.firingtimer, aimless.firingtimer, aimless.firingArc, shooter.firingtimer) = (1, 1, 0.2f, 100000);
-		int before = Count("Shot(Clone)");
+		(idle.firingtimer, aimless.firingtimer, aimless.firingArc) = (1, 1, 0.2f);
 		Scene.Frames(30);
-		Assert.Equal(before + 15, Count("Shot(Clone)"));
+		Assert.Equal(15, Count("Shot(Clone)"));
 		foreach (var s in Live("Shot(Clone)"))
-			if (s.rigidbody2D != null && s.rigidbody2D.velocity.x < 7)
-				Assert.True(s.rigidbody2D.velocity.x > 2.9f && Mathf.Abs(s.rigidbody2D.velocity.y) <= 0.2f * 3 + 1e-3f);
+			Assert.True(s.rigidbody2D.velocity.x > 2.9f && Mathf.Abs(s.rigidbody2D.velocity.y) <= 0.2f * 3 + 1e-3f);
+		Scene.Frames(180);
+		Assert.Equal(90, Count("Shot(Clone)"));
 	}
 
 	[Fact]
@@ -60,6 +60,8 @@ public class EnemyTests : SceneTest
 		var shots = Live("Shot(Clone)");
 		Assert.Equal(2, shots.Length);
 		Near(new Vector3(3, 0, 0), shots[0].rigidbody2D.velocity);
+		Scene.Frames(180);
+		Assert.True(shots[0] == null);
 	}
 
 	[Fact]

@@ -34,6 +34,9 @@ namespace UnityEngine
 			if ((object)obj != null) Scene.destroyAt.Add((obj, Scene.now + t));
 		}
 
+		// The object (its whole GameObject) outlives the next LoadLevel.
+		public static void DontDestroyOnLoad(Object target) => ((target as GameObject) ?? ((Component)target).gameObject).kept = true;
+
 		static Object Clone(Object original, Vector3? position, Quaternion? rotation)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -132,7 +135,7 @@ namespace UnityEngine
 	{
 		internal static readonly List<GameObject> all = new List<GameObject>();
 		internal readonly List<Component> components = new List<Component>();
-		internal bool asset;
+		internal bool asset, kept;
 		public string tag { get; set; } = "Untagged";
 		public Transform transform { get; }
 		public GameObject gameObject => this;

@@ -9,6 +9,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => 1 / 60f;
+		public static float fixedDeltaTime => 1 / 60f;
 		public static float timeScale = 1;
 	}
 
@@ -114,7 +115,7 @@ namespace UnityEngine
 			if (Application.loading)
 			{
 				Application.loading = false;
-				foreach (var g in GameObject.all.Where(g => g.live && g.transform.parent == null).ToList()) Remove(g);
+				foreach (var g in GameObject.all.Where(g => g.live && g.transform.parent == null && !g.kept).ToList()) Remove(g);
 			}
 			Input.before = new HashSet<KeyCode>(Input.held);
 		}

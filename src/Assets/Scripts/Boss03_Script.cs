@@ -886,7 +886,7 @@ public class Boss03_Script : MonoBehaviour {
 			Bullet.AddComponent<Rigidbody2D>();
 			Bullet.rigidbody2D.velocity = transform.TransformDirection(Dir * 5);
 			Bullet.transform.Rotate(Vector3.forward);
-			Destroy(Bullet.rigidbody2D, 3);
+			Destroy(Bullet, 3);
 		}
 	
 	void FireUnB(){
@@ -894,6 +894,6 @@ public class Boss03_Script : MonoBehaviour {
 			Bullet.AddComponent<Rigidbody2D>();
 			Bullet.rigidbody2D.velocity = transform.TransformDirection(Dir * 5);
 			Bullet.transform.Rotate(Vector3.forward);
-			Destroy(Bullet.rigidbody2D, 3);
+			Destroy(Bullet, 3);
 		}
 }

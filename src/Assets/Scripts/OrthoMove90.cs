@@ -18,7 +18,7 @@ public class OrthoMove90 : MonoBehaviour {
 	void Awake () {
 		
 		whichDegree = Random.Range(0,3);
-		mover = Vector3.up * speed * Time.deltaTime;
+		mover = Vector3.up * speed * Time.fixedDeltaTime;
 		
 	}	
 	

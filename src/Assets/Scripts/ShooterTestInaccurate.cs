@@ -36,7 +36,7 @@ public class ShooterTestInaccurate : MonoBehaviour
 
 					Destroy(BulletClone.collider2D, bulletdeath);
 					Destroy(BulletClone.GetComponent("ColliderBypassFix"), bulletdeath);
-					Destroy(BulletClone, bulletdeath);
+					Destroy(BulletClone.gameObject, bulletdeath);
 				}
 				no = false;
 			}

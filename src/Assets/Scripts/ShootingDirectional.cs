@@ -41,7 +41,7 @@ public class DirectionalShooting : MonoBehaviour {
 				
 				Destroy(BulletClone.collider2D, bulletdeath);
 				Destroy(BulletClone.GetComponent("ColliderBypassFix"), bulletdeath);
-				Destroy(BulletClone, bulletdeath);
+				Destroy(BulletClone.gameObject, bulletdeath);
 			}
 			no = false;
 		}

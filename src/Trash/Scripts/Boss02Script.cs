@@ -107,7 +107,7 @@ public class Boss02Script : MonoBehaviour {
 						
 							Destroy(shot1.collider2D,bulletdeath);
 							Destroy(shot1.GetComponent("ColliderBypassFix"),bulletdeath);
-							Destroy(shot1,bulletdeath);
+							Destroy(shot1.gameObject,bulletdeath);
 						
 						
 							}

@@ -44,7 +44,7 @@ public class ShooterTest : MonoBehaviour
 						
 						Destroy(newShell.collider2D, bulletdeath); //to remove bullet fro m heriachy
 						Destroy(newShell.GetComponent("ColliderBypassFix"), bulletdeath); //same
-						Destroy(newShell,bulletdeath); // same as above
+						Destroy(newShell.gameObject,bulletdeath); // same as above
 				}
 					no = false; //to avoid bullet spam
 			}

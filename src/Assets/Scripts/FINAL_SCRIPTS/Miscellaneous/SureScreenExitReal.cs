@@ -29,7 +29,7 @@ public class SureScreenExitReal : MonoBehaviour
 		}
 		PlayerPrefs.SetInt("PlayerDeaths", 0); //reset deaths
 		Application.LoadLevel("TitleScreen"); //proceed to next level
-		Instantiate(mouseclicksound); //click sound
+		DontDestroyOnLoad(Instantiate(mouseclicksound)); //click sound
 	}
 	void Update()
 	{
@@ -41,7 +41,7 @@ public class SureScreenExitReal : MonoBehaviour
 			}
 			PlayerPrefs.SetInt("PlayerDeaths", 0); //reset deaths
 			Application.LoadLevel("TitleScreen"); //proceed to next level
-			Instantiate(mouseclicksound); //click sound
+			DontDestroyOnLoad(Instantiate(mouseclicksound)); //click sound
 		}
 	}
 }
