@@ -39,7 +39,6 @@ public class ColliderBypassFix : MonoBehaviour
 			PlayerPrefs.GetString ("CurrentLevel") == "Level3-29" )
 
 			{
-			Light cc = gameObject.GetComponentInChildren<Light>();
 				child.light.color = new Color (1f, 1f, 1f, 1f);     //brighten the child's light in the zone 4 levels
 			}	
 

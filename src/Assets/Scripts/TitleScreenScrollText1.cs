@@ -7,9 +7,8 @@ public class TitleScreenScrollText1 : MonoBehaviour {
 	void Update () {
 		int index = Random.Range(0, 26);
 		char letter = (char)(65 + index);
-		string yeah = letter.ToString();
 		
-		text = text.Insert(0, yeah );
+		text = text.Insert(0, letter.ToString());
 		
 		Debug.Log(text);
 	}

@@ -155,7 +155,7 @@ public class Boss02Script : MonoBehaviour {
 					no = false;
 					if(laserfire == 151)
 					{
-						Transform shot3 = Instantiate(Laser, ProjOrigin.position, transform.parent.rotation) as Transform;
+						Instantiate(Laser, ProjOrigin.position, transform.parent.rotation);
 					}
 				
 				}
@@ -184,7 +184,7 @@ public class Boss02Script : MonoBehaviour {
 				
 				if(firing < 10)
 				{
-					Transform shot3 = Instantiate(RedOrthoPart, ProjOrigin.position, transform.rotation) as Transform;
+					Instantiate(RedOrthoPart, ProjOrigin.position, transform.rotation);
 				}
 				
 				if(laserfire == 150)
@@ -227,7 +227,7 @@ public class Boss02Script : MonoBehaviour {
 					if(animator.GetCurrentAnimatorStateInfo(0).IsName("BodySlamStuck"))
 					{
 						no = false;
-						Transform shot3 = Instantiate(ImpactPart, new Vector3(ProjOrigin.position.x,ProjOrigin.position.y,-6.7f), transform.rotation) as Transform;
+						Instantiate(ImpactPart, new Vector3(ProjOrigin.position.x,ProjOrigin.position.y,-6.7f), transform.rotation);
 					}
 				}
 				
