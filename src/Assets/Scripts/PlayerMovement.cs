@@ -373,14 +373,14 @@ public class PlayerMovement : MonoBehaviour {
             }
         }
     }
-    void OnTriggerExit2D(Collider2D Node)//Used to reset the functions of the player so they are no longer going to a prefab of a position they were in which could destroy the prefab that was located somewhere else
+    void OnTriggerExit2D(Collider2D NodeS)//Used to reset the functions of the player so they are no longer going to a prefab of a position they were in which could destroy the prefab that was located somewhere else
     {
-        if (Node.gameObject.tag == "Node1" || Node.gameObject.tag == "Node2")//checks the node tag so it runs at correct time
+        if (NodeS.gameObject.tag == "Node1" || NodeS.gameObject.tag == "Node2")//checks the node tag so it runs at correct time
         {
             IsNearNode = false;
         }
 
-        if (Node.gameObject.tag == "Node2")//allows the player to move backwards
+        if (NodeS.gameObject.tag == "Node2")//allows the player to move backwards
         {
             
             Node2End = false;
