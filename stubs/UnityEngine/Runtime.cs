@@ -9,7 +9,7 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime => 1 / 60f;
-		public static float fixedDeltaTime => 1 / 60f;
+		public static float fixedDeltaTime => deltaTime; // one FixedUpdate a frame
 		public static float timeScale = 1;
 	}
 
